@@ -1,0 +1,35 @@
+using System.Diagnostics;
+using System.IO;
+
+namespace GALSARO.GDXLauncher {
+    class Program {
+        static void Main(string[] args) {
+            // strip first argument which is always the path to this launcher
+            string[] allArgs = System.Environment.GetCommandLineArgs();
+            // Join writes null as empty, leaving a leading space; arguments containing spaces are
+            // rejoined unquoted and split differently.
+            allArgs[0] = null;
+            string userArgs = string.Join(" ", allArgs);
+
+            // arguments to be passed to the javaw process
+            string launchargs = $"-Dsun.java2d.d3d=false -jar BuildGDX.jar {userArgs}";
+
+            // if our JRE is next to the launcher, we'll use that; otherwise, we'll use the system's JRE 
+            ProcessStartInfo jre = new ProcessStartInfo {
+                FileName = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "JRE/bin/javaw.exe"),
+                Arguments = launchargs
+            };
+            ProcessStartInfo sysjre = new ProcessStartInfo {
+                FileName = "javaw.exe",
+                Arguments = launchargs
+            };
+
+            // we want to use the internal JRE if available, because we know it works
+            if (System.IntPtr.Size == 8 && Directory.Exists("JRE")) {
+                Process.Start(jre);
+            } else {
+                Process.Start(sysjre);
+            }
+        }
+    }
+}
