@@ -6,9 +6,9 @@ namespace GALSARO.GDXLauncher {
         static void Main(string[] args) {
             // strip first argument which is always the path to this launcher
             string[] allArgs = System.Environment.GetCommandLineArgs();
-            // Join writes null as empty, leaving a leading space; arguments containing spaces are
-            // rejoined unquoted and split differently.
             allArgs[0] = null;
+            // quote each user argument so one that contains spaces reaches Java whole
+            for (int i = 1; i < allArgs.Length; i++) allArgs[i] = $"\"{allArgs[i]}\"";
             string userArgs = string.Join(" ", allArgs);
 
             // arguments to be passed to the javaw process
