@@ -25,7 +25,7 @@ namespace GALSARO.GDXLauncher {
             };
 
             // we want to use the internal JRE if available, because we know it works
-            if (System.IntPtr.Size == 8 && Directory.Exists("JRE")) {
+            if (System.IntPtr.Size == 8 && Directory.Exists(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "JRE"))) {
                 Process.Start(jre);
             } else {
                 Process.Start(sysjre);
